@@ -81,7 +81,7 @@ namespace Ec2Launch.Settings.ViewModel
             get { return _sysprepScript.StatusColor ?? Brushes.SpringGreen; }
             set
             {
-                if (_sysprepScript.StatusColor != null)
+                if (_sysprepScript.StatusColor != value)
                 {
                     _sysprepScript.StatusColor = value;
                     RaisePropertyChangedEvent("SysprepScriptStatusColor");
@@ -132,7 +132,7 @@ namespace Ec2Launch.Settings.ViewModel
             get { return _answerFile.StatusColor ?? Brushes.SpringGreen; }
             set
             {
-                if (_answerFile.StatusColor != null)
+                if (_answerFile.StatusColor != value)
                 {
                     _answerFile.StatusColor = value;
                     RaisePropertyChangedEvent("AnswerFileStatusColor");
