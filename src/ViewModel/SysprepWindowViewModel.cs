@@ -43,7 +43,7 @@ namespace Ec2Launch.Settings.ViewModel
         /// </summary>
         public string SysprepScriptPath
         {
-            get { return _sysprepScript.Path ?? _sysprepScript.Path; }
+            get { return _sysprepScript.Path; }
             set
             {
                 if (_sysprepScript.Path != value)
@@ -94,7 +94,7 @@ namespace Ec2Launch.Settings.ViewModel
         /// </summary>
         public string AnswerFilePath
         {
-            get { return _answerFile.Path ?? _answerFile.Path; }
+            get { return _answerFile.Path; }
             set
             {
                 if (_answerFile.Path != value)
